@@ -1,4 +1,3 @@
-using ValdaTo.Common.Revit.BaseOperations;
 using System;
 
 namespace ValdaTo.CommonControls.DTO

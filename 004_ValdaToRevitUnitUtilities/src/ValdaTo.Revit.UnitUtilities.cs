@@ -151,12 +151,11 @@ namespace ValdaTo.Revit.UnitUtilities
         /// </summary>
         public static double DUT_PASCALS_To_Parameter_Dut(this double val, Parameter p)
         {
-            // Takes the input as internal pressure, expresses it in pascals, then treats that
-            // number as internal again and converts it to the parameter's unit. The order of these
-            // steps fixes the result.
+            // Takes the input in pascals to internal pressure, then expresses that in the
+            // parameter's unit.
             try
             {
-                return val.DUT_PASCALS_FromApi().To_Parameter_Dut(p);
+                return val.DUT_PASCALS_ToApi().To_Parameter_Dut(p);
             }
             catch
             {
@@ -174,11 +173,11 @@ namespace ValdaTo.Revit.UnitUtilities
         /// </summary>
         public static double DUT_LITERS_PER_SECOND_To_Parameter_Dut(this double val, Parameter p)
         {
-            // Expresses the internal value in liters per second, then converts that number using
-            // the parameter's unit.
+            // Takes the input in liters per second to internal flow, then expresses that in the
+            // parameter's unit.
             try
             {
-                return val.DUT_LITERS_PER_SECOND_FromApi().To_Parameter_Dut(p);
+                return val.DUT_LITERS_PER_SECOND_ToApi().To_Parameter_Dut(p);
             }
             catch
             {

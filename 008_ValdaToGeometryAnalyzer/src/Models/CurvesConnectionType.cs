@@ -1,4 +1,3 @@
-using ValdaTo.GeometryAnalyzer.ExtentionMetods;
 using ValdaTo.GeometryAnalyzer.ValueObjects;
 
 namespace ValdaTo.GeometryAnalyzer.Models

@@ -302,7 +302,7 @@ namespace ValdaTo.Utilities.AppDomainUtils
 
             if (!Directory.Exists(completeFolder))
             {
-                string[] strArrayFolderNames = FileName.Split('\\');
+                string[] strArrayFolderNames = Path.GetDirectoryName(FileName).Split('\\');
                 string fullPath = Folder;
                 for (int i = 0; i < strArrayFolderNames.Length; i++)
                 {

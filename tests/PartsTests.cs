@@ -115,7 +115,7 @@ namespace Tests
         }
 
         [Fact]
-        public void CncCommandInfo_TakesPositionBeforeLength()
+        public void CncCommandInfo_TakesPositionBeforeLength_AndNotifiesChanges()
         {
             var info = new CncCommandInfo(CncCommand.None, "G1", 10, 250, 0.5);
 
@@ -123,6 +123,7 @@ namespace Tests
             Assert.Equal(250, info.CommandLength);
             Assert.Equal(0.5, info.CommandTolerance);
             Assert.Equal("", new CncCommandInfo().CommandCode);
+            Assert.PropertyChanged(info, nameof(CncCommandInfo.CommandLength), () => info.CommandLength = 300);
         }
 
         [Fact]

@@ -64,6 +64,7 @@ namespace Tests
             Assert.Equal("2\"", "1' 2 1/2\"".GetInchesPartFromFeetFractionalInches());
             Assert.Equal("5'", "5'-3\"".GetFeetsPartFromFeetFractionalInches());
             Assert.Equal("3\"", "5'-3\"".GetInchesPartFromFeetFractionalInches());
+            Assert.Equal("4\"", "5' - 3 1/2\"".GetInchesPartFromFeetFractionalInches());
             Assert.Equal("0'", "12\"".GetFeetsPartFromFeetFractionalInches());
             Assert.Equal("0\"", "12\"".GetInchesPartFromFeetFractionalInches());
             Assert.Equal(12, UnitsHelperUtils.RemoveInchFeetSymbol("12\""));

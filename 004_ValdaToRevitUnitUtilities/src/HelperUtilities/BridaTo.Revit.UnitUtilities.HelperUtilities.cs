@@ -34,9 +34,9 @@ namespace ValdaTo.Revit.UnitUtilities.HelperUtilities
             string[] arr = value.Split('\'');
             if (arr.Length == 2)
             {
-                // Removes the dash used in forms like 1'-2". Text without a slash is returned as
-                // it stands, after trimming.
-                r = arr[1].Trim().Replace("-", "");
+                // Removes the dash used in forms like 1'-2" or 1' - 2", then trims. Text without a
+                // slash is returned as it stands.
+                r = arr[1].Replace("-", "").Trim();
                 if (r.Contains("/"))
                 {
                     string[] inchesArr = r.Split(' ');

@@ -9,11 +9,10 @@ namespace ValdaTo.Utilities.AppDomainUtils
     {
         public static string GetValue(string key, string defaultValue)
         {
-            string retval = string.Empty;
+            string retval = defaultValue;
             try
             {
-                // A missing key gives defaultValue. If the read throws, the result is an empty
-                // string, not the default.
+                // A missing key gives defaultValue, and so does a read that throws.
                 retval = System.Configuration.ConfigurationManager.AppSettings[key] ?? defaultValue;
             }
             catch

@@ -744,8 +744,8 @@ namespace ValdaTo.Utilities.AppDomainUtils
         #region eliminate
 
         /// <summary>
-        /// Any exception, including a failed deserialization, gives null, the same as a missing
-        /// file.
+        /// With catchExceptions any exception, including a failed deserialization, gives null, the
+        /// same as a missing file; without it the exception is thrown.
         /// </summary>
         public static object DeserializeXml(Type oSerializationClass, string sFileName, bool catchExceptions)
         {
@@ -761,7 +761,7 @@ namespace ValdaTo.Utilities.AppDomainUtils
                     return null;
                 }
             }
-            catch (Exception)
+            catch (Exception) when (catchExceptions)
             {
                 return null;
             }
@@ -797,17 +797,17 @@ namespace ValdaTo.Utilities.AppDomainUtils
         }
 
         /// <summary>
-        /// Renames by copying and then deleting. The target is resolved with true, so an existing
-        /// target is removed first. Errors are swallowed: if the copy fails the old file stays, and
-        /// if the delete fails both files exist.
+        /// Renames by copying and then deleting. The copy replaces an existing target, which stays
+        /// as it was if the copy fails. Errors are swallowed: if the copy fails the old file stays,
+        /// and if the delete fails both files exist.
         /// </summary>
         public static void RenameFile(string pathOld, string pathNew)
         {
             try
             {
                 string path_old = GetFileName(pathOld, false);
-                string path_new = GetFileName(pathNew, true);
-                File.Copy(path_old, path_new);
+                string path_new = GetFileName(pathNew, false);
+                File.Copy(path_old, path_new, true);
                 File.Delete(path_old);
             }
             catch (Exception)

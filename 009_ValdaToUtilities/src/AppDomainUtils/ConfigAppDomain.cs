@@ -204,7 +204,7 @@ namespace ValdaTo.Utilities.AppDomainUtils
             try
             {
                 string url = GetHelpUrl();
-                if (url != null)
+                if (!string.IsNullOrEmpty(url))
                 {
                     HttpLinkLauncher.OpenLink(url);
                 }

@@ -11,12 +11,7 @@ namespace ValdaTo.SmartBrowser.Mui {
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string GetString(string mlCode, string defaultValue = "") {
-            string result;
-            {
-                string text = Localization.GetString(Assembly.GetExecutingAssembly(), mlCode, defaultValue, null, false, false);
-                result = text;
-            }
-            return result;
+            return Localization.GetString(Assembly.GetExecutingAssembly(), mlCode, defaultValue, null, false, false);
         }
     }
     public class SmartBrowserMuiHack {

@@ -17,7 +17,7 @@ namespace ValdaTo.Utilities.AppDomainUtils
         {
             // Reads the "LibraryPathFull" key, which is not the "LibraryPath" key written by
             // SetComponentLibaryPath. Nothing in this class writes it.
-            return GetValue("PelreLiaRevitBidExtentionsD77.LibraryPathFull", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsD77.LibraryPathFull", "");
         }
 
 
@@ -36,7 +36,7 @@ namespace ValdaTo.Utilities.AppDomainUtils
 
         public static string GetComponentLibaryPath()
         {
-            return GetValue("PelreLiaRevitBidExtentionsD77.LibraryPath", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsD77.LibraryPath", "");
         }
 
         public static void SetComponentLibaryPathDomain(string path)
@@ -55,7 +55,7 @@ namespace ValdaTo.Utilities.AppDomainUtils
         {
             try
             {
-                return GetValue("ValdaTo.Domain.LibraryPath", "").ToString();
+                return GetValue("ValdaTo.Domain.LibraryPath", "");
             }
             catch
             { }
@@ -72,7 +72,7 @@ namespace ValdaTo.Utilities.AppDomainUtils
         {
             try
             {
-                return GetValue("Ac.Domain.DataFolderPath", "").ToString();
+                return GetValue("Ac.Domain.DataFolderPath", "");
             }
             catch
             { }
@@ -160,7 +160,7 @@ namespace ValdaTo.Utilities.AppDomainUtils
 
         public static string GetComponentDisplayName()
         {
-            return GetValue("PelreLiaRevitBidExtentionsD77.ComponentDisplayName", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsD77.ComponentDisplayName", "");
         }
 
         public static void SetActiveFunction(string value)
@@ -170,12 +170,12 @@ namespace ValdaTo.Utilities.AppDomainUtils
 
         public static string GetActiveFunction()
         {
-            return GetValue("PelreLiaRevitBidExtentionsD77.ActiveFunction", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsD77.ActiveFunction", "");
         }
 
         public static string GetComponentName()
         {
-            return GetValue("PelreLiaRevitBidExtentionsD77.ComponentName", "tools4revit").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsD77.ComponentName", "tools4revit");
         }
 
         public static void SetDisplayVersion(string displayVersion)
@@ -185,7 +185,7 @@ namespace ValdaTo.Utilities.AppDomainUtils
 
         public static string GetDisplayVersion()
         {
-            return GetValue("PelreLiaRevitBidExtentionsD77.DisplayVersion", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsD77.DisplayVersion", "");
         }
 
         public static void SetComponentProgramDataForlder(string programDataForlder)
@@ -195,7 +195,7 @@ namespace ValdaTo.Utilities.AppDomainUtils
 
         public static string GetComponentProgramDataForlder()
         {
-            return GetValue("PelreLiaRevitBidExtentionsD77.ProgramDataForlder", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsD77.ProgramDataForlder", "");
         }
 
 

@@ -101,10 +101,7 @@ namespace ValdaTo.Utilities.AppDomainUtils
             string productFolder = Resources.ApplicationData_ProductD77;
             productFolder = ConfigAppDomain.GetValue("ApplicationData_ProductD77", productFolder);
 
-            string ApplicationData_SubProductD77 = toolName;
-
-
-            string folder = Path.Combine(productFolder, ApplicationData_SubProductD77);
+            string folder = Path.Combine(productFolder, toolName);
 
             string fullPath = Path.Combine(appDataFolder, folder);
 
@@ -296,11 +293,7 @@ namespace ValdaTo.Utilities.AppDomainUtils
         /// </summary>
         public static string GetFileNameInFolder(string FileName, string Folder, FileExistsAction fileExistsAction)
         {
-            string appDataFolder = Folder;
-
-            string completeFolder = appDataFolder;
-
-            if (!Directory.Exists(completeFolder))
+            if (!Directory.Exists(Folder))
             {
                 string[] strArrayFolderNames = Path.GetDirectoryName(FileName).Split('\\');
                 string fullPath = Folder;
@@ -321,7 +314,7 @@ namespace ValdaTo.Utilities.AppDomainUtils
 
 
 
-            string strFilePath = completeFolder + @"\" + FileName;
+            string strFilePath = Folder + @"\" + FileName;
             if (File.Exists(strFilePath))
             {
                 switch (fileExistsAction)
@@ -332,7 +325,7 @@ namespace ValdaTo.Utilities.AppDomainUtils
                             do
                             {
                                 string tempFileName = Path.GetFileNameWithoutExtension(FileName) + index.ToString() + Path.GetExtension(FileName);
-                                strFilePath = Path.Combine(appDataFolder, tempFileName);
+                                strFilePath = Path.Combine(Folder, tempFileName);
                                 index++;
                             } while (File.Exists(strFilePath));
 
@@ -357,7 +350,7 @@ namespace ValdaTo.Utilities.AppDomainUtils
                                 do
                                 {
                                     string tempFileName = Path.GetFileNameWithoutExtension(FileName) + index.ToString() + Path.GetExtension(FileName);
-                                    strFilePath = Path.Combine(appDataFolder, tempFileName);
+                                    strFilePath = Path.Combine(Folder, tempFileName);
                                     index++;
                                 } while (File.Exists(strFilePath));
                             }

@@ -376,9 +376,9 @@ namespace ValdaTo.Utilities.AppDomainUtils
         /// </summary>
         public static string GetFolderNameInFolder(string FolderName, string Folder, FileExistsAction fileExistsAction)
         {
-            string appDataFolder = Path.Combine(Folder, FolderName);
+            string completeFolder = Path.Combine(Folder, FolderName);
 
-            if (!Directory.Exists(appDataFolder))
+            if (!Directory.Exists(completeFolder))
             {
                 string[] strArrayFolderNames = FolderName.Split('\\');
                 string fullPath = Folder;
@@ -394,7 +394,7 @@ namespace ValdaTo.Utilities.AppDomainUtils
 
             }
 
-            return appDataFolder;
+            return completeFolder;
         }
 
 
